@@ -7,7 +7,7 @@ namespace WpfApplication14
     /// <summary>
     /// Interaction logic for App.xaml
     /// </summary>
-    public partial class App : System.Windows.Application
+    public partial class App : Application
     {
         public App()
         {
